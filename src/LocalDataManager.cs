@@ -111,7 +111,7 @@ public class LocalDataManager : MonoSingleton<LocalDataManager> {
 
       private void ClearLoadedData()
       {
-
+            MonoSingleton<GameManager>.instance.LoadPurchasedList();
       }
 
       public  void DeleteKey(params Key[] Keys)

@@ -73,9 +73,9 @@ public class PopUpShop : PopUp
 
                 if (EPurchaseResult.Approved == _result)
                 {
-                    Init_SpecialBtns();
-
                     MonoSingleton<GameManager>.instance.AddPurchasedList(facebook.ProductType);
+
+                    Init_SpecialBtns();
                 }
             }
         );

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+// The pop-ups' base
+public class PopUp : MonoBehaviour
+{
+    public UIPanel MainPanel;
+}
