@@ -13,6 +13,8 @@ public static class Program
     {
         LocalDataManager dataMgr = MonoSingleton<LocalDataManager>.instance;
         Console.WriteLine("save: " + (dataMgr.NonConsumablePurchasedList_Get() == string.Empty ? "none yet" : "loaded from an earlier run"));
+        // As the engine does at the start, right after Awake.
+        dataMgr.gameObject.SendMessage("OnApplicationPause", false);
 
         string line = string.Empty;
         while (line != "quit")
