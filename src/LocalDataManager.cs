@@ -224,9 +224,9 @@ public class LocalDataManager : MonoSingleton<LocalDataManager> {
             return PlayerPrefs.GetString(key);            
       }
 
-      public void FishCellInfo_Set( string strMouseInfo )
+      public void FishCellInfo_Set( string _strInfo )
       {
-            if (string.IsNullOrEmpty(strMouseInfo) == true)
+            if (string.IsNullOrEmpty(_strInfo) == true)
                   return;
             
             string key = Key.FishCellInfo.ToString();
@@ -235,7 +235,7 @@ public class LocalDataManager : MonoSingleton<LocalDataManager> {
                   PlayerPrefs.DeleteKey(key);
             }
 
-            PlayerPrefs.SetString(key, strMouseInfo );
+            PlayerPrefs.SetString(key, _strInfo );
             isChanged = true;
       }      
 
@@ -346,9 +346,9 @@ public class LocalDataManager : MonoSingleton<LocalDataManager> {
            
       }
       
-      public void FishCellInfo_Set( ELandType _eType, string strMouseInfo )
+      public void FishCellInfo_Set( ELandType _eType, string _strInfo )
       {
-            if (string.IsNullOrEmpty(strMouseInfo) == true)
+            if (string.IsNullOrEmpty(_strInfo) == true)
                   return;
 
             string strData = Key.Island_Sand_FishCellInfo.ToString();
@@ -376,7 +376,7 @@ public class LocalDataManager : MonoSingleton<LocalDataManager> {
                   PlayerPrefs.DeleteKey(strData);
             }
 
-            PlayerPrefs.SetString(strData, strMouseInfo);
+            PlayerPrefs.SetString(strData, _strInfo);
             isChanged = true;
       }
 
